@@ -1,7 +1,6 @@
 using EVDARIA.Meterbox;
 using EVDARIA.Meterbox.Community;
 using EVDARIA.Meterbox.LanguageLibs;
-using EVDARIA.Meterbox.MessageBoxWin;
 using EVDARIA.Meterbox.Protocal.MeterboxMIT;
 using EVDARIA.Meterbox.Protocal.MeterboxMIT.dt6650;
 using EVDARIA.Meterbox.ShowWindows;

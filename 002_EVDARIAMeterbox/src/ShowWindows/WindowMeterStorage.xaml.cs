@@ -1,6 +1,5 @@
 using EVDARIA.Meterbox.Community;
 using EVDARIA.Meterbox.ControlsBox.Controls.Cprogress;
-using EVDARIA.Meterbox.ControlsBox.Controls.MbGrid;
 using EVDARIA.Meterbox.LanguageLibs;
 using EVDARIA.Meterbox.Protocal.MeterboxMIT;
 using System;
@@ -20,7 +19,6 @@ using Microsoft.Win32;
 using EVDARIA.Meterbox.TableSheetLib.MBWin;
 using EVDARIA.Meterbox.BLLIb.MBWin;
 using Meterbox.Devices.USBIOController;
-using EVDARIA.Meterbox.ControlsBox.Controls.CWindow;
 using EVDARIA.Meterbox.Protocal.MeterboxMIT.dt6650;
 using EVDARIA.Meterbox.ControlsBox.Controls.Buttons;
 using System.IO;

@@ -1,10 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using Microsoft.Research.DynamicDataDisplay.DataSources;
-using Microsoft.Research.DynamicDataDisplay.PointMarkers;
-using Microsoft.Research.DynamicDataDisplay;
-using Microsoft.Research.DynamicDataDisplay.Charts.Axes;
-using Microsoft.Research.DynamicDataDisplay.Charts;
 
 namespace EVDARIA.Meterbox.ControlsBox.Controls.Charts
 {
