@@ -30,7 +30,7 @@ namespace EVDARIA.Meterbox.DataPages
         }
 
         /// <summary>
-        /// Setting this switches which summary grid is shown; export and print also read it to
+        /// Setting this switches which summary grid and data grid are shown; export and print also read it to
         /// choose history or live data.
         /// </summary>
         public int CurrentPanel { get { return currentPanel; } set { SetCurrentPanel(value); } }
@@ -43,6 +43,8 @@ namespace EVDARIA.Meterbox.DataPages
             {
                 grid_history.Visibility = Visibility.Hidden;
                 grid_measure.Visibility = Visibility.Visible;
+                dataGrid_data_history.Visibility = Visibility.Hidden;
+                dataGrid_data.Visibility = Visibility.Visible;
                 // The live view has no project title; its project name is typed into
                 // textBox_record_file_name.
                 label_projectName.Content = "";
@@ -51,6 +53,8 @@ namespace EVDARIA.Meterbox.DataPages
             {
                 grid_history.Visibility = Visibility.Visible;
                 grid_measure.Visibility = Visibility.Hidden;
+                dataGrid_data_history.Visibility = Visibility.Visible;
+                dataGrid_data.Visibility = Visibility.Hidden;
                 label_projectName.Content = CommunityClass.CurrentRecodeDataProject_Name;
             }
         }

@@ -190,29 +190,7 @@ namespace EVDARIA.Meterbox.ShowWindows
                     // line is skipped without notice.
                     if (listAy.Count == 7)
                     {
-                        device_dt6650_record_memory_data dr = new device_dt6650_record_memory_data();
-                        dr.data_id = listAy[0];
-                        dr.data_name = listAy[1];
-                        dr.function = da.ayDataCharToLines(listAy[2]);
-                        // Unit symbols are substituted before display, and the stored record keeps
-                        // the substituted text.
-                        dr.parameters = da.ayDataCharToLines(listAy[3].Replace("惟","Ω"));
-                        // Result text for functions containing "Auto" gets a degree sign; all
-                        // others get an ohm sign.
-                        if (listAy[2].IndexOf("Auto",0)>-1)
-                        {
-                            dr.results = da.ayDataCharToLines(listAy[4].Replace("��", "°"));
-                        }else
-                        {
-                            dr.results = da.ayDataCharToLines(listAy[4].Replace("��", "Ω"));
-                        }
-                        
-                        dr.status = da.ayDataCharToLines(listAy[5]);
-                        try
-                        {
-                            dr.datetime = DateTime.ParseExact(listAy[6], CommunityClass.time_format_sdcord, new System.Globalization.CultureInfo("zh-cn", true));
-                        }
-                        catch { }
+                        device_dt6650_record_memory_data dr = toMemoryData(da, listAy);
 
                         // Both ends are inclusive. With a start of 00:00:00 and an end of
                         // 12:00:00, a record stamped 12:00:00 is kept.
@@ -247,6 +225,39 @@ namespace EVDARIA.Meterbox.ShowWindows
             }));
         }
 
+
+
+        /// <summary>
+        /// One record line's seven fields as a record, for the card and for the live readings; the
+        /// time stays null when it does not parse.
+        /// </summary>
+        public static device_dt6650_record_memory_data toMemoryData(DataAnalyze_SDCard da, List<string> listAy)
+        {
+            device_dt6650_record_memory_data dr = new device_dt6650_record_memory_data();
+            dr.data_id = listAy[0];
+            dr.data_name = listAy[1];
+            dr.function = da.ayDataCharToLines(listAy[2]);
+            // Unit symbols are substituted before display, and the stored record keeps
+            // the substituted text.
+            dr.parameters = da.ayDataCharToLines(listAy[3].Replace("惟","Ω"));
+            // Result text for functions containing "Auto" gets a degree sign; all
+            // others get an ohm sign.
+            if (listAy[2].IndexOf("Auto",0)>-1)
+            {
+                dr.results = da.ayDataCharToLines(listAy[4].Replace("��", "°"));
+            }else
+            {
+                dr.results = da.ayDataCharToLines(listAy[4].Replace("��", "Ω"));
+            }
+
+            dr.status = da.ayDataCharToLines(listAy[5]);
+            try
+            {
+                dr.datetime = DateTime.ParseExact(listAy[6], CommunityClass.time_format_sdcord, new System.Globalization.CultureInfo("zh-cn", true));
+            }
+            catch { }
+            return dr;
+        }
 
 
         private void TextBox_TextChanged(object sender, TextChangedEventArgs e)
@@ -487,7 +498,7 @@ namespace EVDARIA.Meterbox.ShowWindows
 
             this.Dispatcher.BeginInvoke((Action)(() =>
             {
-                new CommunityClass().getShowMssageBox(TempLangString.AppName, GetLangString.thisLangString(ResStringsNameForDT6650_Custom.string_save_successfully_num_format), this);
+                new CommunityClass().getShowMssageBox(TempLangString.AppName, string.Format(GetLangString.thisLangString(ResStringsNameForDT6650_Custom.string_save_successfully_num_format), count_result), this);
             }));
             // Invoke waits for the main window's history reload before the worker ends.
             this.Dispatcher.Invoke((Action)(() => {
