@@ -73,11 +73,7 @@ namespace EVDARIA.Meterbox
 
         public void getShowMssageBox(string title, string text, Window owner)
         {
-            WindowMessageBox box = new WindowMessageBox(1);
-            box.WindowHeader = title;
-            box.MainContext = text;
-            box.Owner = owner;
-            box.ShowDialog();
+            showMessageBox(1, title, text, owner);
         }
 
         /// <summary>
@@ -85,7 +81,12 @@ namespace EVDARIA.Meterbox
         /// </summary>
         public bool getReturnShowMessageBox(string title, string text, Window owner)
         {
-            WindowMessageBox box = new WindowMessageBox(2);
+            return showMessageBox(2, title, text, owner);
+        }
+
+        private bool showMessageBox(int buttonNumber, string title, string text, Window owner)
+        {
+            WindowMessageBox box = new WindowMessageBox(buttonNumber);
             box.WindowHeader = title;
             box.MainContext = text;
             box.Owner = owner;
