@@ -30,8 +30,8 @@ namespace EVDARIA.Meterbox.DataPages
         }
 
         /// <summary>
-        /// Setting this switches which summary grid and data grid are shown; export and print also read it to
-        /// choose history or live data.
+        /// Setting this switches which summary grid and data grid are shown; export and print also
+        /// read it to choose history or live data.
         /// </summary>
         public int CurrentPanel { get { return currentPanel; } set { SetCurrentPanel(value); } }
         private void SetCurrentPanel(int status)
