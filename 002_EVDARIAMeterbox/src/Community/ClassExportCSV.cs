@@ -69,7 +69,7 @@ namespace EVDARIA.Meterbox.Community
                 // An empty or null table exports nothing and writes no file.
                 if (dt == null || dt.Rows.Count == 0) return;
 
-                Application xlApp = new ApplicationClass();
+                Application xlApp = excelApplication;
                 if (xlApp == null)
                 {
                     return;

@@ -240,7 +240,8 @@ namespace EVDARIA.Meterbox.DataPages
                             dataRows[i]["function"].ToString(),
                             dataRows[i]["parameters"].ToString(),
                             dataRows[i]["result_value"].ToString(),
-                            DateTime.Parse(dataRows[i]["datetime"].ToString()).ToString( CommunityClass.mdyearhms),
+                            // Dots as date separators are read as dashes, as in the print.
+                            DateTime.Parse(dataRows[i]["datetime"].ToString().Replace(".", "-")).ToString( CommunityClass.mdyearhms),
                             dataRows[i]["remark"].ToString()
                         });
                         header +=
@@ -464,8 +465,8 @@ namespace EVDARIA.Meterbox.DataPages
                         data.results = row[12].ToString();
                         data.status = row[16].ToString();
                         // History datetime text may use dots as date separators; replacing them
-                        // with dashes lets DateTime.Parse read it, and any parse failure is
-                        // swallowed by the empty catch, leaving the print with no rows.
+                        // with dashes lets DateTime.Parse read it. Any failure is shown, and no
+                        // print window opens.
                         data.datetime = DateTime.Parse(row[15].ToString().Replace(".", "-"));
                         data.comment = row[17].ToString();
                         dataList.Add(data);
@@ -473,7 +474,11 @@ namespace EVDARIA.Meterbox.DataPages
                     print.data_number = dataList.Count + "";
                     print.cus_memory_data = dataList;
                 }
-                catch (Exception B) { }
+                catch (Exception B)
+                {
+                    new CommunityClass().getShowMssageBox(TempLangString.AppName, B.Message, CommunityClass.getMainWindow());
+                    return;
+                }
             }
             /**
              * Real
@@ -496,19 +501,26 @@ namespace EVDARIA.Meterbox.DataPages
                                 (device_dt6650_record_memory_data)this.dataGrid_data.Items[i];
                         dataList.Add(data);
                     }
-                    // With no rows, dataList[0] throws, the empty catch swallows it, and the print
-                    // window opens with start, end, count and rows left unset.
-                    print.start_time =
-                        dataList[0].datetime.Value.ToString(CommunityClass.mdyearhms);
-                    // The last grid row supplies the end time, so the rows are taken to be in time
-                    // order; datetime.Value throws if that row has no time.
-                    print.end_time =
-                        dataList[dataList.Count - 1].datetime.Value.ToString(CommunityClass.mdyearhms);
+                    // The start and end times are filled only when there are rows, as in the meter
+                    // storage print; the count and list are set either way.
+                    if (dataList.Count > 0)
+                    {
+                        print.start_time =
+                            dataList[0].datetime.Value.ToString(CommunityClass.mdyearhms);
+                        // The last grid row supplies the end time, so the rows are taken to be in
+                        // time order; datetime.Value throws if that row has no time.
+                        print.end_time =
+                            dataList[dataList.Count - 1].datetime.Value.ToString(CommunityClass.mdyearhms);
+                    }
                     print.data_number = dataList.Count + "";
                     print.cus_memory_data = dataList;
 
                 }
-                catch (Exception B) { }
+                catch (Exception B)
+                {
+                    new CommunityClass().getShowMssageBox(TempLangString.AppName, B.Message, CommunityClass.getMainWindow());
+                    return;
+                }
             }
             // Opened modally over the main window; changeLang runs before showing so the print
             // window uses the current language.

@@ -19,9 +19,14 @@ namespace EVDARIA.Meterbox.DataPages
         private Thread loadThread;
 
         //加载可以切换语言的方法
+        /// <summary>
+        /// Also the reload after a save or a delete. The new load waits for the previous one, so
+        /// two loads never fill the list at once.
+        /// </summary>
         public void  changeLang()
         {
-            loadThread = new Thread(initLoadDB);
+            Thread previous = loadThread;
+            loadThread = new Thread(() => { previous.Join(); initLoadDB(); });
             loadThread.IsBackground = true;
             loadThread.Start();            
         }
@@ -34,8 +39,8 @@ namespace EVDARIA.Meterbox.DataPages
         }
 
         /// <summary>
-        /// Runs on a background thread, so every UI change goes through the Dispatcher; it is also
-        /// called again at the end of DeleteData to rebuild the list.
+        /// Runs on a background thread, so every UI change goes through the Dispatcher; DeleteData
+        /// rebuilds the list through changeLang.
         /// </summary>
         private void initLoadDB() //在进入这个界面的时候就开始加载资料库
         {
@@ -48,8 +53,8 @@ namespace EVDARIA.Meterbox.DataPages
                     grid_loadProcess_panel.Visibility = Visibility.Visible;
                 }));
 
-            // If GetAllList throws, ds stays an empty DataSet, Tables.Count is 0, and the list
-            // simply comes out empty.
+            // If GetAllList throws, its message is shown and ds stays an empty DataSet, so the list
+            // comes out empty.
             device_dt6650_record_gather dt6650recordGather = new device_dt6650_record_gather();
             var ds = new System.Data.DataSet();
             try
@@ -58,7 +63,11 @@ namespace EVDARIA.Meterbox.DataPages
             }
             catch (Exception e)
             {
-                
+                Dispatcher.BeginInvoke(new Action(() =>
+                {
+                    new CommunityClass().getShowMssageBox(EVDARIA.Meterbox.Community.TempLangString.AppName, e.Message,
+                        CommunityClass.getMainWindow());
+                }));
             }
             
 
@@ -339,7 +348,7 @@ namespace EVDARIA.Meterbox.DataPages
                     }
                 }));
                 //重新加载历史记录列表，重新选择第一条历史列表
-                initLoadDB();
+                Dispatcher.BeginInvoke(new Action(changeLang));
             }
         }
 

@@ -186,11 +186,15 @@ namespace EVDARIA.Meterbox.ShowWindows
                 {
                     List<string> listAy = new List<string>();
                     listAy = da.ayDataFromLine(item);
-                    // Only lines that split into exactly seven fields become records. Any other
-                    // line is skipped without notice.
+                    // Only lines that split into exactly seven fields and whose time parses become
+                    // records, as in the live readings. Any other line is skipped without notice.
                     if (listAy.Count == 7)
                     {
                         device_dt6650_record_memory_data dr = toMemoryData(da, listAy);
+                        if (dr.datetime == null)
+                        {
+                            continue;
+                        }
 
                         // Both ends are inclusive. With a start of 00:00:00 and an end of
                         // 12:00:00, a record stamped 12:00:00 is kept.
@@ -449,6 +453,7 @@ namespace EVDARIA.Meterbox.ShowWindows
                 return;
             }
             int count_result = 0;
+            string save_error = null;
             foreach (device_dt6650_record_memory_data mem in memList)
             {
                 DataAnalyze_SDCard da = new DataAnalyze_SDCard();
@@ -475,7 +480,7 @@ namespace EVDARIA.Meterbox.ShowWindows
                 dr.status = mem.status;
 
                 // A failed row does not stop the loop. count_result counts only the rows that were
-                // inserted.
+                // inserted; the last failure is reported instead of the count.
                 try
                 {
                     int data_result = data_method.Add(dr);
@@ -490,7 +495,7 @@ namespace EVDARIA.Meterbox.ShowWindows
                 }
                 catch (Exception ex)
                 {
-                  
+                    save_error = ex.Message;
                 }
             }
 
@@ -498,7 +503,9 @@ namespace EVDARIA.Meterbox.ShowWindows
 
             this.Dispatcher.BeginInvoke((Action)(() =>
             {
-                new CommunityClass().getShowMssageBox(TempLangString.AppName, string.Format(GetLangString.thisLangString(ResStringsNameForDT6650_Custom.string_save_successfully_num_format), count_result), this);
+                new CommunityClass().getShowMssageBox(TempLangString.AppName, save_error == null
+                    ? string.Format(GetLangString.thisLangString(ResStringsNameForDT6650_Custom.string_save_successfully_num_format), count_result)
+                    : GetLangString.thisLangString(ResStringsNameForDT6650_Custom.string_save_failed) + " \r\n" + save_error, this);
             }));
             // Invoke waits for the main window's history reload before the worker ends.
             this.Dispatcher.Invoke((Action)(() => {
@@ -600,6 +607,12 @@ namespace EVDARIA.Meterbox.ShowWindows
 
         private void cBigButton_print_Click(object sender, RoutedEventArgs e)
         {
+            // memList is null until the first card load has read the card.
+            if (memList == null)
+            {
+                new CommunityClass().getShowMssageBox(TempLangString.AppName, GetLangString.thisLangString(ResStringsNameForDT6650_Custom.string_searching_msg), this);
+                return;
+            }
             device_dt6650_record_custom frc = new device_dt6650_record_custom();
 
             frc.project_name_value = GetLangString.thisLangString(ResStringsNameForDT6650_Custom.meter_project_name) + ": ";
@@ -727,7 +740,9 @@ namespace EVDARIA.Meterbox.ShowWindows
                     return;
                 }
                 catch (Exception ee)
-                { }
+                {
+                    new CommunityClass().getShowMssageBox(TempLangString.AppName, ee.Message, this);
+                }
             }
         }
         /// <summary>
