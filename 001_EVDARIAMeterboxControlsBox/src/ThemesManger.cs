@@ -29,11 +29,10 @@ namespace EVDARIA.Meterbox.ControlsBox
                 return null;
             }
             
-            Assembly a = Assembly.LoadFrom(Environment.CurrentDirectory + "\\ControlsBox.dll");
+            Assembly a = typeof(ThemesManger).Assembly;
             // The path is relative to the ControlsBox assembly; for example, "Default" gives
             // /ControlsBox;component/Themes/Default/Theme.xaml.
             string uriString = string.Format("/ControlsBox;component/Themes/{0}/Theme.xaml", theme);
-            MessageBox.Show(uriString);
             
             // If the XAML root is not a ResourceDictionary, the cast yields null.
             return Application.LoadComponent(new Uri(uriString, UriKind.Relative)) as ResourceDictionary;
