@@ -1,6 +1,5 @@
 using System;
 using System.Windows;
-using System.Reflection;
 
 namespace EVDARIA.Meterbox.ControlsBox
 {
@@ -29,7 +28,6 @@ namespace EVDARIA.Meterbox.ControlsBox
                 return null;
             }
             
-            Assembly a = typeof(ThemesManger).Assembly;
             // The path is relative to the ControlsBox assembly; for example, "Default" gives
             // /ControlsBox;component/Themes/Default/Theme.xaml.
             string uriString = string.Format("/ControlsBox;component/Themes/{0}/Theme.xaml", theme);
