@@ -129,10 +129,10 @@ namespace EVDARIA.Meterbox.ShowWindows
         /// </summary>
         private void loadSdCardData()
         {
-            dateTimePicker_start.Dispatcher.Invoke((Action)(() =>
+            dateTimePicker_start.Dispatcher.Invoke(() =>
             {
                 cProgressRound_ConnectStatus.Visibility = Visibility.Visible;
-            }));
+            });
             UsbDevice myusb = new UsbDevice();
             List<string> uselist = myusb.checkUsbDevice(DataAnalyze_SDCard.PART_PATH_NAME);
             if (uselist != null && uselist.Count > 0)
@@ -149,18 +149,18 @@ namespace EVDARIA.Meterbox.ShowWindows
                         // The last line of the file seeds the date range on the first load only.
                         // If it throws, isfirst stays true and the next refresh tries again.
                         listArray = da.ayDataFromLine(lines[lines.Length - 1]);
-                        dateTimePicker_start.Dispatcher.Invoke((Action)(() =>
+                        dateTimePicker_start.Dispatcher.Invoke(() =>
                         {
                             // Only a line that splits into at least seven fields has a timestamp
                             // at index 6.
                             if (listArray.Count > 6)
                                 dateTimePicker_end.Value = DateTime.ParseExact(listArray[6], CommunityClass.time_format_sdcord, new System.Globalization.CultureInfo("zh-cn", true));
-                        }));
+                        });
                         // This must run after the end picker is set, because the start becomes
                         // getNewDate00 of the end value.
-                        this.Dispatcher.Invoke((Action)(()=> {
+                        this.Dispatcher.Invoke(()=> {
                             dateTimePicker_start.Value = CommunityClass.getNewDate00(dateTimePicker_end.Value.Value);
-                        }));
+                        });
 
                         isfirst = false;
                     }
@@ -173,15 +173,15 @@ namespace EVDARIA.Meterbox.ShowWindows
                 // Locals are given a value before the lambda assigns them. The synchronous Invoke
                 // makes the picker value visible here afterwards.
                 dt_s = DateTime.Now;
-                dateTimePicker_start.Dispatcher.Invoke((Action)(() =>
+                dateTimePicker_start.Dispatcher.Invoke(() =>
                 {
                     dt_s = dateTimePicker_start.Value.Value;
-                }));
+                });
                 dt_e = DateTime.Now;
-                dateTimePicker_end.Dispatcher.Invoke((Action)(() =>
+                dateTimePicker_end.Dispatcher.Invoke(() =>
                 {
                     dt_e = dateTimePicker_end.Value.Value;
-                }));
+                });
                 foreach (string item in lines)
                 {
                     List<string> listAy = new List<string>();
@@ -206,12 +206,12 @@ namespace EVDARIA.Meterbox.ShowWindows
                         }
                     }
                 }
-                dataGrid_data.Dispatcher.Invoke((Action)(() =>
+                dataGrid_data.Dispatcher.Invoke(() =>
                 {
                     // The grid shows the same list instance that save, export and print read.
                     // Comments edited in the grid therefore flow into all three.
                     dataGrid_data.ItemsSource = memList;
-                }));
+                });
             }
             else
             {
@@ -223,10 +223,10 @@ namespace EVDARIA.Meterbox.ShowWindows
                     Close();
                 }));
             }
-            dateTimePicker_start.Dispatcher.Invoke((Action)(() =>
+            dateTimePicker_start.Dispatcher.Invoke(() =>
             {
                 cProgressRound_ConnectStatus.Visibility = Visibility.Hidden;
-            }));
+            });
         }
 
 
@@ -320,26 +320,26 @@ namespace EVDARIA.Meterbox.ShowWindows
             string txt_operator_sn = "";
             string txt_summary = "";
             string txt_date_now = System.DateTime.Now.ToString(CommunityClass.yearmdhms);
-            textBox_record_company.Dispatcher.Invoke((Action)(() =>
+            textBox_record_company.Dispatcher.Invoke(() =>
             {
                 txt_company = textBox_record_company.Text;
-            }));
-            textBox_record_file_name.Dispatcher.Invoke((Action)(() =>
+            });
+            textBox_record_file_name.Dispatcher.Invoke(() =>
             {
                 txt_prjname = textBox_record_file_name.Text;
-            }));
-            textBox_record_address.Dispatcher.Invoke((Action)(() =>
+            });
+            textBox_record_address.Dispatcher.Invoke(() =>
             {
                 txt_address = textBox_record_address.Text;
-            }));
-            textBox_record_operator.Dispatcher.Invoke((Action)(() =>
+            });
+            textBox_record_operator.Dispatcher.Invoke(() =>
             {
                 txt_operator = textBox_record_operator.Text;
-            }));
-            textBox_record_serial_number.Dispatcher.Invoke((Action)(() =>
+            });
+            textBox_record_serial_number.Dispatcher.Invoke(() =>
             {
                 txt_operator_sn = textBox_record_serial_number.Text;
-            }));
+            });
             gather.company_name = txt_company;
             gather.project_name = txt_prjname;
             // The time span comes from the first and last entries in list order, which is the
@@ -508,10 +508,10 @@ namespace EVDARIA.Meterbox.ShowWindows
                     : GetLangString.thisLangString(ResStringsNameForDT6650_Custom.string_save_failed) + " \r\n" + save_error, this);
             }));
             // Invoke waits for the main window's history reload before the worker ends.
-            this.Dispatcher.Invoke((Action)(() => {
+            this.Dispatcher.Invoke(() => {
                 MainWindowA fa = CommunityClass.getMainWindow() as MainWindowA;
                 fa.reloadHistory();
-            }));
+            });
 
         }
 
