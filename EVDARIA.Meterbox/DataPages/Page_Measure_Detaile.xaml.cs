@@ -474,9 +474,9 @@ namespace EVDARIA.Meterbox.DataPages
                     print.data_number = dataList.Count + "";
                     print.cus_memory_data = dataList;
                 }
-                catch (Exception B)
+                catch (Exception ex)
                 {
-                    new CommunityClass().getShowMssageBox(TempLangString.AppName, B.Message, CommunityClass.getMainWindow());
+                    new CommunityClass().getShowMssageBox(TempLangString.AppName, ex.Message, CommunityClass.getMainWindow());
                     return;
                 }
             }
@@ -516,9 +516,9 @@ namespace EVDARIA.Meterbox.DataPages
                     print.cus_memory_data = dataList;
 
                 }
-                catch (Exception B)
+                catch (Exception ex)
                 {
-                    new CommunityClass().getShowMssageBox(TempLangString.AppName, B.Message, CommunityClass.getMainWindow());
+                    new CommunityClass().getShowMssageBox(TempLangString.AppName, ex.Message, CommunityClass.getMainWindow());
                     return;
                 }
             }

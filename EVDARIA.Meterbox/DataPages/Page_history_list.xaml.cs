@@ -211,14 +211,14 @@ namespace EVDARIA.Meterbox.DataPages
             Dispatcher.BeginInvoke(new Action(() =>
             {
                 var parent = GetVisualParentByType<Frame>(this);
-                var sender1 = sender as history_list_item;
+                var selected = sender as history_list_item;
                 foreach (var children in stackPanel_main.Children)
                 {
                     // Checks the type by name, so any other kind of child in the panel is skipped.
                     if (children.GetType().Name == "history_list_item")
                     {
                         var his = children as history_list_item;
-                        if (sender1 != his)
+                        if (selected != his)
                         {
                             his.IsSelectItem = false;
                         }
@@ -229,18 +229,18 @@ namespace EVDARIA.Meterbox.DataPages
                     }
                 }
                 var page = (Page_Main) ((Grid) ((Grid) ((Grid) parent.Parent).Parent).Parent).Parent;
-                CommunityClass.CurrentRecodeDataProject_Id = sender1.Project_ID;
-                CommunityClass.CurrentRecodeDataProject_Name = sender1.Project_Name;
-                CommunityClass.start_time_string = sender1.StartTime.ToString(CommunityClass.time_default_format);
-                CommunityClass.end_time_string = sender1.EndTime.ToString(CommunityClass.time_default_format);
-                CommunityClass.CurrentRecode_Source_Mode = sender1.label_card_rt.Content.ToString();
+                CommunityClass.CurrentRecodeDataProject_Id = selected.Project_ID;
+                CommunityClass.CurrentRecodeDataProject_Name = selected.Project_Name;
+                CommunityClass.start_time_string = selected.StartTime.ToString(CommunityClass.time_default_format);
+                CommunityClass.end_time_string = selected.EndTime.ToString(CommunityClass.time_default_format);
+                CommunityClass.CurrentRecode_Source_Mode = selected.label_card_rt.Content.ToString();
                 page.Flag = CommunityClass.FLAG_IS_CLICK_HISTORY_LIST_ITEM;
-                page.CompanyName = sender1.CompanyName;
-                page.AddressName = sender1.AddressName;
-                page.OperatorName = sender1.OperatorName;
-                page.OperatorSN = sender1.OperatorSN;
-                page.StartTime = sender1.StartTime;
-                page.EndTime = sender1.EndTime;
+                page.CompanyName = selected.CompanyName;
+                page.AddressName = selected.AddressName;
+                page.OperatorName = selected.OperatorName;
+                page.OperatorSN = selected.OperatorSN;
+                page.StartTime = selected.StartTime;
+                page.EndTime = selected.EndTime;
             }));
         }
 
@@ -301,20 +301,20 @@ namespace EVDARIA.Meterbox.DataPages
                 //删除数据库中选中的Item记录
                 meter_Gather.DeleteWhereProjectID(CommunityClass.CurrentRecodeDataProject_Id);
                 //查询这条记录的原始数据项目数据并删除
-                var ds2 =
+                var ds =
                     meter_Data.GetList(string.Format(CommunityClass.SQL_SELECT_record_time_BETWEEN,
                         CommunityClass.start_time_string,
                         CommunityClass.end_time_string));
-                var tims = ds2.Tables[0].Rows;
-                foreach (System.Data.DataRow tim in tims)
+                var tims = ds.Tables[0].Rows;
+                foreach (System.Data.DataRow row in tims)
                 {
-                    var start_time = DateTime.Parse(tim[6].ToString()).ToString(CommunityClass.time_default_format);
+                    var record_time = DateTime.Parse(row[6].ToString()).ToString(CommunityClass.time_default_format);
                     // A reading is deleted only when no remaining session covers its time, so
                     // readings shared with another session are kept.
-                    if (meter_Gather.GetListForDelete(string.Format(CommunityClass.SQL_SELECT_start_end_time_AND, start_time,
-                        start_time)).Tables[0].Rows.Count < 1)
+                    if (meter_Gather.GetListForDelete(string.Format(CommunityClass.SQL_SELECT_start_end_time_AND, record_time,
+                        record_time)).Tables[0].Rows.Count < 1)
                     {
-                        meter_Data.DeleteWhereRecordTime(start_time);
+                        meter_Data.DeleteWhereRecordTime(record_time);
                     }
                 }
                 Dispatcher.BeginInvoke(new Action(() =>

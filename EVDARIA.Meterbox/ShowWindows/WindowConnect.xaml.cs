@@ -107,8 +107,8 @@ namespace EVDARIA.Meterbox.ShowWindows
                         // The dialog closes before the main window acts, so nothing from the main
                         // window's handler shows over this dialog.
                         Close();
-                        var t = item as MainWindowA;
-                        t.cBigButton_connect.RaiseEvent(new RoutedEventArgs(ButtonBase.ClickEvent, t.cBigButton_connect));
+                        var mainWindow = item as MainWindowA;
+                        mainWindow.cBigButton_connect.RaiseEvent(new RoutedEventArgs(ButtonBase.ClickEvent, mainWindow.cBigButton_connect));
                         break;
                     }
                 }
@@ -122,10 +122,10 @@ namespace EVDARIA.Meterbox.ShowWindows
                         if (item.Name == CommunityClass.applicationWindowName)
                         {
                             Close();
-                            var t = item as MainWindowA;
+                            var mainWindow = item as MainWindowA;
                             // Only the index is passed, so this list and the main window's combo
                             // box must hold the ports in the same order.
-                            t.comboBox_comDevList.SelectedIndex = listBox_devlist.SelectedIndex;
+                            mainWindow.comboBox_comDevList.SelectedIndex = listBox_devlist.SelectedIndex;
                             break;
                         }
                     }

@@ -509,8 +509,8 @@ namespace EVDARIA.Meterbox.ShowWindows
             }));
             // Invoke waits for the main window's history reload before the worker ends.
             this.Dispatcher.Invoke(() => {
-                MainWindowA fa = CommunityClass.getMainWindow() as MainWindowA;
-                fa.reloadHistory();
+                MainWindowA mainWindow = CommunityClass.getMainWindow() as MainWindowA;
+                mainWindow.reloadHistory();
             });
 
         }
@@ -613,46 +613,46 @@ namespace EVDARIA.Meterbox.ShowWindows
                 new CommunityClass().getShowMssageBox(TempLangString.AppName, GetLangString.thisLangString(ResStringsNameForDT6650_Custom.string_searching_msg), this);
                 return;
             }
-            device_dt6650_record_custom frc = new device_dt6650_record_custom();
+            device_dt6650_record_custom print = new device_dt6650_record_custom();
 
-            frc.project_name_value = GetLangString.thisLangString(ResStringsNameForDT6650_Custom.meter_project_name) + ": ";
-            frc.company_name_value = GetLangString.thisLangString(ResStringsNameForDT6650_Custom.meter_Company) + ": ";
-            frc.operator_serialnumber_value = GetLangString.thisLangString(ResStringsNameForDT6650_Custom.meter_Serial_Number) + ": ";
-            frc.operator_name_value = GetLangString.thisLangString(ResStringsNameForDT6650_Custom.meter_Operator) + ": ";
-            frc.test_address_value = GetLangString.thisLangString(ResStringsNameForDT6650_Custom.meter_Address) + ": ";
-            frc.data_number_value = GetLangString.thisLangString(ResStringsNameForDT6650_Custom.meter_Samples) + ": ";
-            frc.data_source_value = GetLangString.thisLangString("datasource") + ": ";
-            frc.start_time_value = GetLangString.thisLangString(ResStringsNameForDT6650_Custom.meter_Start_Time) + ": ";
-            frc.end_time_value = GetLangString.thisLangString(ResStringsNameForDT6650_Custom.meter_End_Time) + ": ";
+            print.project_name_value = GetLangString.thisLangString(ResStringsNameForDT6650_Custom.meter_project_name) + ": ";
+            print.company_name_value = GetLangString.thisLangString(ResStringsNameForDT6650_Custom.meter_Company) + ": ";
+            print.operator_serialnumber_value = GetLangString.thisLangString(ResStringsNameForDT6650_Custom.meter_Serial_Number) + ": ";
+            print.operator_name_value = GetLangString.thisLangString(ResStringsNameForDT6650_Custom.meter_Operator) + ": ";
+            print.test_address_value = GetLangString.thisLangString(ResStringsNameForDT6650_Custom.meter_Address) + ": ";
+            print.data_number_value = GetLangString.thisLangString(ResStringsNameForDT6650_Custom.meter_Samples) + ": ";
+            print.data_source_value = GetLangString.thisLangString("datasource") + ": ";
+            print.start_time_value = GetLangString.thisLangString(ResStringsNameForDT6650_Custom.meter_Start_Time) + ": ";
+            print.end_time_value = GetLangString.thisLangString(ResStringsNameForDT6650_Custom.meter_End_Time) + ": ";
 
-            frc.header_data_name = GetLangString.thisLangString(ResStringsNameForDT6650_Custom.meter_Data_Name);
-            frc.header_function = GetLangString.thisLangString(ResStringsNameForDT6650_Custom.meter_Function);
-            frc.header_parameters = GetLangString.thisLangString(ResStringsNameForDT6650_Custom.meter_Parameters);
-            frc.header_result = GetLangString.thisLangString(ResStringsNameForDT6650_Custom.meter_Result);
-            frc.header_date_time = GetLangString.thisLangString(ResStringsNameForDT6650_Custom.meter_Date_Time);
-            frc.header_comments = GetLangString.thisLangString(ResStringsNameForDT6650_Custom.meter_Comments);
+            print.header_data_name = GetLangString.thisLangString(ResStringsNameForDT6650_Custom.meter_Data_Name);
+            print.header_function = GetLangString.thisLangString(ResStringsNameForDT6650_Custom.meter_Function);
+            print.header_parameters = GetLangString.thisLangString(ResStringsNameForDT6650_Custom.meter_Parameters);
+            print.header_result = GetLangString.thisLangString(ResStringsNameForDT6650_Custom.meter_Result);
+            print.header_date_time = GetLangString.thisLangString(ResStringsNameForDT6650_Custom.meter_Date_Time);
+            print.header_comments = GetLangString.thisLangString(ResStringsNameForDT6650_Custom.meter_Comments);
             /////获取数据
-            frc.company_name = textBox_record_company.Text;
-            frc.operator_name = textBox_record_operator.Text;
-            frc.operator_serialnumber = textBox_record_serial_number.Text;
-            frc.project_name = textBox_record_file_name.Text;
-            frc.test_address = textBox_record_address.Text;
-            frc.print_time = DateTime.Now.ToString(CommunityClass.time_print_format);
+            print.company_name = textBox_record_company.Text;
+            print.operator_name = textBox_record_operator.Text;
+            print.operator_serialnumber = textBox_record_serial_number.Text;
+            print.project_name = textBox_record_file_name.Text;
+            print.test_address = textBox_record_address.Text;
+            print.print_time = DateTime.Now.ToString(CommunityClass.time_print_format);
             // The logo path comes from settings, so the report uses whatever the logo picker last
             // saved.
-            frc.image_source = new Uri(Settings.Default.logo_source, UriKind.RelativeOrAbsolute);
+            print.image_source = new Uri(Settings.Default.logo_source, UriKind.RelativeOrAbsolute);
 
             // The start and end times are filled only when there are records. The count and list
             // are set either way.
             if (memList.Count > 0)
             {
-                frc.start_time = memList[0].datetime.Value.ToString(CommunityClass.mdyearhms);
-                frc.end_time = memList[memList.Count - 1].datetime.Value.ToString(CommunityClass.mdyearhms);
+                print.start_time = memList[0].datetime.Value.ToString(CommunityClass.mdyearhms);
+                print.end_time = memList[memList.Count - 1].datetime.Value.ToString(CommunityClass.mdyearhms);
             }
-            frc.data_number = memList.Count + "";
-            frc.data_source = CommunityClass.memStorage;
-            frc.cus_memory_data = memList;
-            WindowPrint windowPrint = new WindowPrint("ShowWindows/WindowPrintModel.xaml", frc, new MemoryDocumentRenderer());
+            print.data_number = memList.Count + "";
+            print.data_source = CommunityClass.memStorage;
+            print.cus_memory_data = memList;
+            WindowPrint windowPrint = new WindowPrint("ShowWindows/WindowPrintModel.xaml", print, new MemoryDocumentRenderer());
             windowPrint.Owner = this;
             windowPrint.changeLang();
             windowPrint.ShowDialog();
