@@ -15,7 +15,6 @@ using DataColumn = System.Data.DataColumn;
 using DataTable = System.Data.DataTable;
 using Workbook = Microsoft.Office.Interop.Excel.Workbook;
 using Worksheet = Microsoft.Office.Interop.Excel.Worksheet;
-using Application = Microsoft.Office.Interop.Excel.Application;
 using Workbooks = Microsoft.Office.Interop.Excel.Workbooks;
 
 namespace EVDARIA.Meterbox.Community
@@ -59,8 +58,7 @@ namespace EVDARIA.Meterbox.Community
             if (excelApplication == null)
             {
 
-                var community = new CommunityClass();
-                community.getShowMssageBox(TempLangString.AppName,
+                new CommunityClass().getShowMssageBox(TempLangString.AppName,
                     GetLangString.thisLangString(ResStringsNameForDT6650_Custom.string_export_error),
                     CommunityClass.getMainWindow());
             }
@@ -69,17 +67,12 @@ namespace EVDARIA.Meterbox.Community
                 // An empty or null table exports nothing and writes no file.
                 if (dt == null || dt.Rows.Count == 0) return;
 
-                Application xlApp = excelApplication;
-                if (xlApp == null)
-                {
-                    return;
-                }
                 // Save Current Sytem Culture
                 CultureInfo currentCulture = Thread.CurrentThread.CurrentCulture;
                 // Set Culture to en-US 
                 Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
 
-                Microsoft.Office.Interop.Excel.Workbooks workbooks = xlApp.Workbooks;
+                Microsoft.Office.Interop.Excel.Workbooks workbooks = excelApplication.Workbooks;
                 Microsoft.Office.Interop.Excel.Workbook workbook = workbooks.Add(
                     Microsoft.Office.Interop.Excel.XlWBATemplate.xlWBATWorksheet);
                     //此设置不会生成Excel中3张sheet页，改为1.
@@ -89,11 +82,6 @@ namespace EVDARIA.Meterbox.Community
                 worksheet.Name = headlist[0]; //设置Sheet名称为报告类型
 
                 Range range;
-                // totalCount and rowRead feed only the percent value, which the loop recomputes
-                // for each row; for 4 rows it goes 25, 50, 75, 100.
-                long totalCount = dt.Rows.Count;
-                long rowRead = 0;
-                float percent = 0;
 
                 //Write List Head Data
                 range = exportExcelSettingHeaderContext(worksheet, headlist);
@@ -119,20 +107,18 @@ namespace EVDARIA.Meterbox.Community
                         // row 12, directly under the titles.
                         worksheet.Cells[r + 12, i + 1] = dt.Rows[r][i].ToString();
                     }
-                    rowRead++;
-                    percent = ((float) (100*rowRead))/totalCount;
                 }
 
                 //设置禁止弹出保存和覆盖的询问提示框 
-                xlApp.DisplayAlerts = false;
-                xlApp.AlertBeforeOverwriting = false;
+                excelApplication.DisplayAlerts = false;
+                excelApplication.AlertBeforeOverwriting = false;
 
                 // Restore Culture
                 Thread.CurrentThread.CurrentCulture = currentCulture;
 
                 //设置禁止弹出保存和覆盖的询问提示框 
-                xlApp.DisplayAlerts = false;
-                xlApp.Visible = true;
+                excelApplication.DisplayAlerts = false;
+                excelApplication.Visible = true;
 
                 // A fixed width is applied first and then overridden by AutoFit, so the final
                 // widths come from the cell content.

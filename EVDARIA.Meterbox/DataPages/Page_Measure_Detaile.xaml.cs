@@ -172,8 +172,7 @@ namespace EVDARIA.Meterbox.DataPages
         {
             TextBox textBox = sender as TextBox;
             DataAnalyze_SDCard dataAnalyze_SDCard = new DataAnalyze_SDCard();
-            string show = dataAnalyze_SDCard.ayDataCharToLines(textBox.Text);
-            textBox.Text = show;
+            textBox.Text = dataAnalyze_SDCard.ayDataCharToLines(textBox.Text);
         }
 
         private void cBigButton_exportExcel_Click(object sender, RoutedEventArgs e)

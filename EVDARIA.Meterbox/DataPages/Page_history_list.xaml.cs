@@ -254,8 +254,7 @@ namespace EVDARIA.Meterbox.DataPages
                 mainWindow.border_fill_background_aph.Visibility = Visibility.Visible;
                 mainWindow.pressRound_fill.Visibility = Visibility.Visible;
             }
-            var comm = new CommunityClass();
-            var is_del = comm.getReturnShowMessageBox(EVDARIA.Meterbox.Community.TempLangString.AppName,
+            var is_del = new CommunityClass().getReturnShowMessageBox(EVDARIA.Meterbox.Community.TempLangString.AppName,
                 LanguageLibs.GetLangString.thisLangString(LanguageLibs.ResStringsNameForDT6650_Custom.string_is_del_msg),
                 CommunityClass.getMainWindow());
             // The overlay stays visible until DeleteData's finally block hides it; the No branch
@@ -282,11 +281,10 @@ namespace EVDARIA.Meterbox.DataPages
             }
             else
             {
-                var mainWindow1 = CommunityClass.getMainWindow() as MainWindowA;
-                if (mainWindow1 != null)
+                if (mainWindow != null)
                 {
-                    mainWindow1.border_fill_background_aph.Visibility = Visibility.Hidden;
-                    mainWindow1.pressRound_fill.Visibility = Visibility.Hidden;
+                    mainWindow.border_fill_background_aph.Visibility = Visibility.Hidden;
+                    mainWindow.pressRound_fill.Visibility = Visibility.Hidden;
                 }
             }
         }
@@ -305,8 +303,7 @@ namespace EVDARIA.Meterbox.DataPages
                     meter_Data.GetList(string.Format(CommunityClass.SQL_SELECT_record_time_BETWEEN,
                         CommunityClass.start_time_string,
                         CommunityClass.end_time_string));
-                var tims = ds.Tables[0].Rows;
-                foreach (System.Data.DataRow row in tims)
+                foreach (System.Data.DataRow row in ds.Tables[0].Rows)
                 {
                     var record_time = DateTime.Parse(row[6].ToString()).ToString(CommunityClass.time_default_format);
                     // A reading is deleted only when no remaining session covers its time, so
@@ -319,8 +316,7 @@ namespace EVDARIA.Meterbox.DataPages
                 }
                 Dispatcher.BeginInvoke(new Action(() =>
                 {
-                    var comm = new CommunityClass();
-                    comm.getShowMssageBox(EVDARIA.Meterbox.Community.TempLangString.AppName,
+                    new CommunityClass().getShowMssageBox(EVDARIA.Meterbox.Community.TempLangString.AppName,
                         LanguageLibs.GetLangString.thisLangString(
                             LanguageLibs.ResStringsNameForDT6650_Custom.string_del_Successfully_msg),
                         CommunityClass.getMainWindow());

@@ -145,10 +145,9 @@ namespace EVDARIA.Meterbox.ShowWindows
                 {
                     try
                     {
-                        List<string> listArray = new List<string>();
                         // The last line of the file seeds the date range on the first load only.
                         // If it throws, isfirst stays true and the next refresh tries again.
-                        listArray = da.ayDataFromLine(lines[lines.Length - 1]);
+                        List<string> listArray = da.ayDataFromLine(lines[lines.Length - 1]);
                         dateTimePicker_start.Dispatcher.Invoke(() =>
                         {
                             // Only a line that splits into at least seven fields has a timestamp
@@ -184,8 +183,7 @@ namespace EVDARIA.Meterbox.ShowWindows
                 });
                 foreach (string item in lines)
                 {
-                    List<string> listAy = new List<string>();
-                    listAy = da.ayDataFromLine(item);
+                    List<string> listAy = da.ayDataFromLine(item);
                     // Only lines that split into exactly seven fields and whose time parses become
                     // records, as in the live readings. Any other line is skipped without notice.
                     if (listAy.Count == 7)
@@ -268,8 +266,7 @@ namespace EVDARIA.Meterbox.ShowWindows
         {
             TextBox tb = sender as TextBox;
             DataAnalyze_SDCard da = new DataAnalyze_SDCard();
-            string txt = da.ayDataCharToLines(tb.Text);
-            tb.Text = txt;
+            tb.Text = da.ayDataCharToLines(tb.Text);
         }
 
         private void dataGrid_data_SelectionChanged(object sender, SelectionChangedEventArgs e)
@@ -318,7 +315,6 @@ namespace EVDARIA.Meterbox.ShowWindows
             string txt_address = "";
             string txt_operator = "";
             string txt_operator_sn = "";
-            string txt_summary = "";
             string txt_date_now = System.DateTime.Now.ToString(CommunityClass.yearmdhms);
             textBox_record_company.Dispatcher.Invoke(() =>
             {
@@ -352,7 +348,7 @@ namespace EVDARIA.Meterbox.ShowWindows
             gather.test_address = txt_address;
             gather.operator_name = txt_operator;
             gather.operator_sn = txt_operator_sn;
-            gather.summary = txt_summary;
+            gather.summary = "";
             gather.sampling_rate = 0;
             gather.record_mode = 2;
             // The save timestamp serves as the project id. Every data row below gets the same
@@ -468,15 +464,13 @@ namespace EVDARIA.Meterbox.ShowWindows
                 dr.function = mem.function;
                 dr.limits = "";
                 dr.location = "";
-                var txt_param_1 = da.ayDataCharToLines(mem.parameters);
-                dr.parameters = txt_param_1;
+                dr.parameters = da.ayDataCharToLines(mem.parameters);
                 dr.project_id = txt_date_now;
                 dr.record_mode = 3;
                 dr.record_time = mem.datetime;
                 dr.remark = mem.comment;
 
-                var txt_result = da.ayDataCharToLines(mem.results);
-                dr.result_value = txt_result;
+                dr.result_value = da.ayDataCharToLines(mem.results);
                 dr.status = mem.status;
 
                 // A failed row does not stop the loop. count_result counts only the rows that were
@@ -556,11 +550,10 @@ namespace EVDARIA.Meterbox.ShowWindows
             }
             try
             {
-                String meterInfo = new CommunityClass().excel_export_header_custom;
                 // The argument order must match the placeholders in excel_export_header_custom.
                 // They are project, company, address, operator, serial, source, count, first time,
                 // last time, at indexes 0 to 8.
-                string str_all = string.Format(meterInfo, textBox_record_file_name.Text, textBox_record_company.Text, textBox_record_address.Text,
+                string str_all = string.Format(new CommunityClass().excel_export_header_custom, textBox_record_file_name.Text, textBox_record_company.Text, textBox_record_address.Text,
                     textBox_record_operator.Text, textBox_record_serial_number.Text, CommunityClass.memStorage,memList.Count,
                     memList[0].datetime.Value.ToString(CommunityClass.mdyearhms),memList[memList.Count-1].datetime.Value.ToString(CommunityClass.mdyearhms)
                     );
@@ -592,8 +585,7 @@ namespace EVDARIA.Meterbox.ShowWindows
                     memList[0].datetime.Value.ToString(CommunityClass.mdyearhms),memList[memList.Count-1].datetime.Value.ToString(CommunityClass.mdyearhms)
                     });
                 // Success is shown only when the result is 1. Any other result closes silently.
-                bool testbool = ClassExportCSV.SaveAsCSV(str, dt, meterInfo_List) == 1;
-                if (testbool)
+                if (ClassExportCSV.SaveAsCSV(str, dt, meterInfo_List) == 1)
                 {
                     new CommunityClass().getShowMssageBox(TempLangString.AppName, GetLangString.thisLangString(ResStringsNameForDT6650_Custom.string_save_successfully), this);
                 }
@@ -665,8 +657,7 @@ namespace EVDARIA.Meterbox.ShowWindows
         private void textBox_record_operator_TextChanged(object sender, TextChangedEventArgs e)
         {
             TextBox text = sender as TextBox;
-            string tname = text.Name;
-            switch (tname)
+            switch (text.Name)
             {
                 case "textBox_record_file_name":
                     EVDARIA.Meterbox.Properties.Settings.Default.file_name = text.Text;

@@ -19,9 +19,8 @@ namespace EVDARIA.Meterbox.ControlsBox.Controls.Windows
             // The window opens at the top-left corner of the screen.
             this.Left = 0;
             this.Top = 0;
-            Rect rect=SystemParameters.WorkArea;
             // Height is capped at the work area so the window does not cover the taskbar.
-            this.MaxHeight = rect.Height;
+            this.MaxHeight = SystemParameters.WorkArea.Height;
             windowsValueSetting();
         }
 
@@ -77,9 +76,8 @@ namespace EVDARIA.Meterbox.ControlsBox.Controls.Windows
             fBroder.Background=Brushes.Blue;
             fBroder.CornerRadius=new CornerRadius(10,10,10,10);
 
-            Grid grid = new Grid();
             // Empty grid inside the border, left for content.
-            fBroder.Child = grid;
+            fBroder.Child = new Grid();
         }
     }
 }
