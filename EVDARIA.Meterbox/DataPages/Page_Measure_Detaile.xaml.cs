@@ -22,7 +22,7 @@ namespace EVDARIA.Meterbox.DataPages
     /// </summary>
     public partial class Page_Measure_Detaile : Page
     {
-        private int currentPanel = 0;
+        private int currentPanel = CommunityClass.STATUS_REAL_TIME;
         public Page_Measure_Detaile()
         {
             InitializeComponent();
