@@ -355,18 +355,18 @@ namespace EVDARIA.Meterbox.ShowWindows
             // value, which links the rows to this gather record.
             gather.project_id = txt_date_now;
 
-            EVDARIA.Meterbox.BLLIb.MBWin.device_dt6650_record_gather method = new EVDARIA.Meterbox.BLLIb.MBWin.device_dt6650_record_gather();
-            EVDARIA.Meterbox.BLLIb.MBWin.device_dt6650_record_data data_method = new EVDARIA.Meterbox.BLLIb.MBWin.device_dt6650_record_data();
+            EVDARIA.Meterbox.BLLIb.MBWin.device_dt6650_record_gather meter_Gather = new EVDARIA.Meterbox.BLLIb.MBWin.device_dt6650_record_gather();
+            EVDARIA.Meterbox.BLLIb.MBWin.device_dt6650_record_data meter_Data = new EVDARIA.Meterbox.BLLIb.MBWin.device_dt6650_record_data();
             try
             {
                 // A save counts as a duplicate when three things hold. A gather has the same start
                 // and end, the number of data rows in that time span equals memList.Count, and
                 // columns 2 to 6 match the header fields. In that case success is reported and
                 // nothing is inserted.
-                DataSet ds = method.GetList(" start_time = '" + gather.start_time.Value.ToString(CommunityClass.time_default_format) + "' AND end_time = '" + gather.end_time.Value.ToString(CommunityClass.time_default_format) + "'");
+                DataSet ds = meter_Gather.GetList(" start_time = '" + gather.start_time.Value.ToString(CommunityClass.time_default_format) + "' AND end_time = '" + gather.end_time.Value.ToString(CommunityClass.time_default_format) + "'");
                 if (ds.Tables[0].Rows.Count > 0)
                 {     //有可重复记录
-                    if (data_method.GetList(" record_time BETWEEN '" + gather.start_time.Value.ToString(CommunityClass.time_default_format) + "' AND '" + gather.end_time.Value.ToString(CommunityClass.time_default_format) + "'").Tables[0].Rows.Count == memList.Count)
+                    if (meter_Data.GetList(" record_time BETWEEN '" + gather.start_time.Value.ToString(CommunityClass.time_default_format) + "' AND '" + gather.end_time.Value.ToString(CommunityClass.time_default_format) + "'").Tables[0].Rows.Count == memList.Count)
                     {   //总记录数相等
                         var rows = ds.Tables[0].Rows;
                         bool isSame = false;
@@ -391,10 +391,10 @@ namespace EVDARIA.Meterbox.ShowWindows
                         }
                     }
                 }
-                ds = method.GetList(" start_time = '" + gather.start_time.Value.ToString(CommunityClass.time_default_format) + "' AND end_time = '" + gather.end_time.Value.ToString(CommunityClass.time_default_format) + "'");
+                ds = meter_Gather.GetList(" start_time = '" + gather.start_time.Value.ToString(CommunityClass.time_default_format) + "' AND end_time = '" + gather.end_time.Value.ToString(CommunityClass.time_default_format) + "'");
                 if (ds.Tables[0].Rows.Count > 0)
                 {     //有可重复记录
-                    if (data_method.GetList(" record_time BETWEEN '" + gather.start_time.Value.ToString(CommunityClass.time_default_format) + "' AND '" + gather.end_time.Value.ToString(CommunityClass.time_default_format) + "'").Tables[0].Rows.Count == memList.Count)
+                    if (meter_Data.GetList(" record_time BETWEEN '" + gather.start_time.Value.ToString(CommunityClass.time_default_format) + "' AND '" + gather.end_time.Value.ToString(CommunityClass.time_default_format) + "'").Tables[0].Rows.Count == memList.Count)
                     {   //总记录数相等
                         var rows = ds.Tables[0].Rows;
                         bool isSame = false;
@@ -428,7 +428,7 @@ namespace EVDARIA.Meterbox.ShowWindows
             {
                 // The gather row is inserted before any data rows. If it fails, the method stops
                 // and no data rows are written.
-                int result_gather = method.Add(gather);
+                int result_gather = meter_Gather.Add(gather);
                 if (result_gather < 1)
                 {
                     saveToLocalControlStatus(true);
@@ -477,7 +477,7 @@ namespace EVDARIA.Meterbox.ShowWindows
                 // inserted; the last failure is reported instead of the count.
                 try
                 {
-                    int data_result = data_method.Add(dr);
+                    int data_result = meter_Data.Add(dr);
                    
                     if (data_result < 1)
                     {
