@@ -153,7 +153,7 @@ namespace EVDARIA.Meterbox.DataPages
             {
                 initShowData();
             }
-            catch (Exception e)
+            catch
             {
                 
             }

@@ -163,7 +163,7 @@ namespace EVDARIA.Meterbox.ShowWindows
 
                         isfirst = false;
                     }
-                    catch (Exception ex)
+                    catch
                     {
 
                     }
@@ -745,7 +745,7 @@ namespace EVDARIA.Meterbox.ShowWindows
             {
                 image_logo.Source = new BitmapImage(new Uri(Settings.Default.logo_source, UriKind.RelativeOrAbsolute));
             }
-            catch (Exception ee)
+            catch
             { }
         }
 
